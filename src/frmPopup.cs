@@ -18,7 +18,7 @@ namespace Virtual_Personal_Organizer
 
             //Spalte für nicht anzeigbaren Eintrag "Wiederholung bool" und Wiederholung bitmap
             dgvPopupliste.Columns.Add("Wiederholung_bool", "");
-            DataGridViewImageColumn wiederholung = new DataGridViewImageColumn(true);
+            DataGridViewImageColumn wiederholung = new DataGridViewImageColumn();
             wiederholung.Name = "Wiederholung";
             dgvPopupliste.Columns.Add(wiederholung);
 
@@ -94,7 +94,7 @@ namespace Virtual_Personal_Organizer
                 {
                     // PopupLöschen is raised with no subscriber check, so at least one handler
                     // must be attached before a non-recurring row is deleted.
-                    PopupLöschen(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
+                    Zeile_löschen_melden(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
                     // The main list removes the entry at this index, so every row from the deleted
                     // one downward shifts its stored index by one to stay aligned; the deleted row
                     // itself is decremented too but is removed next.
@@ -110,7 +110,7 @@ namespace Virtual_Personal_Organizer
 
                 if (_Loeschen.ShowDialog() == DialogResult.Yes && (dgvPopupliste.SelectedCells.Count > 0))
                 {
-                    PopupLöschen(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
+                    Zeile_löschen_melden(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
                     for (int i = dgvPopupliste.SelectedCells[0].RowIndex; i < dgvPopupliste.Rows.Count; i++)
                         dgvPopupliste.Rows[i].Cells["Index"].Value = ((int)dgvPopupliste.Rows[i].Cells["Index"].Value - 1);
 
@@ -122,6 +122,17 @@ namespace Virtual_Personal_Organizer
                 if (dgvPopupliste.Rows.Count == 0)this.Close();
            
         }
+
+        /*****************************************************************
+        * Datum: 31.12.2012
+        * Parameters: int index
+        * Returns: void
+        * Description: Zeile in der Hauptliste löschen lassen
+        *****************************************************************/
+        protected virtual void Zeile_löschen_melden(int index)
+        {
+            PopupLöschen(index);
+        }//**End of Methode Zeile_löschen_melden******************************
 
         private void tsbLoeschen_ButtonClick(object sender, EventArgs e)
         {
