@@ -46,10 +46,11 @@ namespace Virtual_Personal_Organizer
                     dgvPopupliste.Rows.Add(Wiederholung[i], Virtual_Personal_Organizer.Properties.Resources.Empty, Datum[i], Kurzfassung[i], index[i]);
 
                 dgvPopupliste.Rows[i].DefaultCellStyle.BackColor = Hintergrundfarbe[i];
+                dgvPopupliste.Rows[i].Tag = i;
             }
 
-            // The detail arrays are kept by row position, so after a row is removed later rows no
-            // longer line up with these arrays on double-click.
+            // Each row keeps its position in the detail arrays in its Tag, so double-click finds
+            // its details even after rows above it were removed.
             _Datum = Datum;
             _Kurzfassung = Kurzfassung;
             _Beschreibung = Beschreibung;
@@ -71,7 +72,8 @@ namespace Virtual_Personal_Organizer
 
         private void dgvPopupliste_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            MessageBox.Show(_Datum[e.RowIndex].ToString() + "\n" + _Kurzfassung[e.RowIndex] + "\n\n" + _Beschreibung[e.RowIndex]);
+            int i = (int)dgvPopupliste.Rows[e.RowIndex].Tag;
+            MessageBox.Show(_Datum[i].ToString() + "\n" + _Kurzfassung[i] + "\n\n" + _Beschreibung[i]);
         }
 
         private void delete_selected_Row()

@@ -349,20 +349,19 @@ namespace Virtual_Personal_Organizer
                 // from the delete dialog through LöschenDialogEvent.
                 if(!Properties.Settings.Default.cbxLoeschen_Bestätigen)//** Überprüfen ob der Dialog angezeigt werden soll
                 {
-                    // Any selected cell counts, so several cells in one row lead to one RemoveAt
-                    // call per cell.
+                    // Any selected cell counts, and each row with a selected cell is deleted once.
                     if (dgvDaten.SelectedCells.Count > 0)//** prüfen ob irgendwelche Zeilen markiert worden sind
                     {
-                        // Works through the selected cells and deletes the row each one belongs
-                        // to.
-                        foreach (DataGridViewCell dgvCell in dgvDaten.SelectedCells)//** Durchschalten aller Zellen
+                        // Works through the rows of the selected cells from the bottom up, so the
+                        // indexes still to come stay valid.
+                        foreach (int Zeile in dgvDaten.SelectedCells.Cast<DataGridViewCell>().Select(dgvCell => dgvCell.RowIndex).Distinct().OrderByDescending(Index => Index).ToList())//** Durchschalten aller markierten Zeilen
                         {
                             // Header cells have negative row indexes and are skipped.
-                            if (dgvCell.RowIndex >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
+                            if (Zeile >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
                             {
                                 // Removes the row behind the selected cell. The grid is bound to
                                 // this table, so it shows the change straight away.
-                                dstDataset.Tables["Termin"].Rows.RemoveAt(dgvCell.RowIndex);//** Zeile löschen
+                                dstDataset.Tables["Termin"].Rows.RemoveAt(Zeile);//** Zeile löschen
                             }
                         }
                     }
@@ -379,13 +378,13 @@ namespace Virtual_Personal_Organizer
                         if (Löschen_Dialog.ShowDialog() == DialogResult.Yes)
                         {
                             // Same deletion loop as in the case without a question.
-                            foreach (DataGridViewCell dgvCell in dgvDaten.SelectedCells)//** Durchschalten aller Zellen
+                            foreach (int Zeile in dgvDaten.SelectedCells.Cast<DataGridViewCell>().Select(dgvCell => dgvCell.RowIndex).Distinct().OrderByDescending(Index => Index).ToList())//** Durchschalten aller markierten Zeilen
                             {
                                 // Skips header cells, which have negative row indexes.
-                                if (dgvCell.RowIndex >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
+                                if (Zeile >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
                                 {
                                     // Deletes the row behind the cell.
-                                    dstDataset.Tables["Termin"].Rows.RemoveAt(dgvCell.RowIndex);//** Zeile löschen
+                                    dstDataset.Tables["Termin"].Rows.RemoveAt(Zeile);//** Zeile löschen
                                 }
                             }
                         }

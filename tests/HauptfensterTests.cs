@@ -117,4 +117,20 @@ public class HauptfensterTests : Programmtest
         Assert.Equal(new[] { "eins" }, Kurzfassungen);
         Assert.Equal(new[] { "eins" }, Gespeicherte_Kurzfassungen());
     }
+
+    [Fact]
+    public void Loeschen_mehrerer_Zellen_einer_Zeile_loescht_nur_diese_Zeile()
+    {
+        Settings.Default.cbxLoeschen_Bestätigen = false;
+        Daten(Jetzt, Termin(Jetzt.AddDays(1), "eins"), Termin(Jetzt.AddDays(2), "zwei"), Termin(Jetzt.AddDays(3), "drei"), Termin(Jetzt.AddDays(4), "vier"));
+        Starten();
+        Tabelle.ClearSelection();
+        Tabelle.Rows[1].Cells[0].Selected = true;
+        Tabelle.Rows[1].Cells[2].Selected = true;
+        Tabelle.Rows[3].Cells[1].Selected = true;
+
+        Klicken(Hauptfenster, "tspLöschen");
+
+        Assert.Equal(new[] { "eins", "drei" }, Kurzfassungen);
+    }
 }

@@ -110,4 +110,22 @@ public class PopupTests : Programmtest
 
         Assert.Equal(Popup_erwartet, Popup_gezeigt);
     }
+
+    [Fact]
+    public void Details_nach_dem_Loeschen_zeigen_den_angeklickten_Termin()
+    {
+        Settings.Default.cbxPopup_Start = true;
+        Settings.Default.cbxLoeschen_Bestätigen = false;
+        Daten(Jetzt.AddDays(-1), Termin(Jetzt.AddHours(-3), "eins"), Termin(Jetzt.AddHours(-2), "zwei"), Termin(Jetzt.AddHours(-1), "drei"));
+        string Detailtext = null;
+        BeiDialog<frmPopup>(Popup =>
+        {
+            Zeile_loeschen(Popup, 0);
+            Detailtext = Details(Popup, 1);
+        });
+
+        Starten();
+
+        Assert.Contains("drei\n\nBeschreibung drei", Detailtext);
+    }
 }
