@@ -39,6 +39,7 @@ namespace Virtual_Personal_Organizer
             }
             catch (Exception)
             {
+                tmrIntervall1000.Stop();//** Timer anhalten, damit die Meldung bis zum OK stehen bleibt
                 MessageBox.Show("Beim öffnen der Datei \"data.xsd\" ist ein Fehler aufgetreten. Das Programm wird beendet.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Without a readable schema the typed casts below cannot work, so the program
                 // exits at once with code 0.
@@ -53,6 +54,7 @@ namespace Virtual_Personal_Organizer
             }
             catch (Exception)
             {
+                tmrIntervall1000.Stop();//** Timer anhalten, damit die Meldung bis zum OK stehen bleibt
                 MessageBox.Show("Beim öffnen der Datei \"data.xml\" ist ein Fehler aufgetreten. Das Programm wird beendet.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Without data the grid and the timer have nothing valid to work on, so the
                 // program exits.
@@ -933,6 +935,9 @@ namespace Virtual_Personal_Organizer
             sort_table();
             // Colouring is done again on the sorted order so grid colours match the moved rows.
             Zeilen_einfärben();
+            // Sets the next trigger time, so the timer does not run the due check again at once
+            // for appointments already covered here.
+            next_date();
             //** wenn der Anzeigen betrag ausgeführt werden soll
             if(Properties.Settings.Default.cbxPopup_Start)
             {
@@ -1022,9 +1027,6 @@ namespace Virtual_Personal_Organizer
                     Popup.ShowDialog();
                 }
             }
-            // Sets the next trigger time, so the timer does not run the due check again at once
-            // for appointments already covered here.
-            next_date();
             // The optional backup is taken at every start.
             if (Properties.Settings.Default.cbxAutoBackup)
             {

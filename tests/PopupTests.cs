@@ -45,11 +45,15 @@ public class PopupTests : Programmtest
     {
         Settings.Default.cbxPopup_Start = true;
         Settings.Default.cbxLoeschen_Bestätigen = false;
+        Settings.Default.cbxAutoBackup = true;
         Daten(Jetzt.AddDays(-1), Termin(Jetzt.AddHours(-2), "verpasst"), Termin(Jetzt.AddMonths(-1).AddMinutes(30), "monatlich", TimeSpan.FromHours(1), "monatlich"), Termin(Jetzt.AddDays(1), "morgen"));
         string[] Angezeigt = null, Danach = null;
         string Detailtext = null;
         BeiDialog<frmPopup>(Popup =>
         {
+            //** das Popup bleibt über einen Tick des Timers hinaus offen
+            Pumpen(1500);
+            Assert.False(Popup.IsDisposed);
             Angezeigt = Zeilen(Popup);
             Detailtext = Details(Popup, 0);
             BeiDialog<Virtual_Personal_Organizer.Message>(Mitteilung =>
@@ -69,6 +73,7 @@ public class PopupTests : Programmtest
         Assert.Equal(new[] { "monatlich" }, Danach);
         Assert.Equal(new[] { "monatlich", "morgen" }, Kurzfassungen);
         Assert.True(Settings.Default.cbxMessage);
+        Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.Combine(Ordner, "Backup"), "data_*.xml"));
     }
 
     [Fact]

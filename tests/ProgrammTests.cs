@@ -188,6 +188,8 @@ public class ProgrammTests : Programmtest
             Process Suche = Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"Virtual Personal Organizer\"") { UseShellExecute = false, RedirectStandardOutput = true });
             Assert.True(Suche.WaitForExit(20000));
             string Fenster = Suche.StandardOutput.ReadLine();
+            //** die Meldung bleibt über einen Tick des Timers hinaus stehen
+            System.Threading.Thread.Sleep(2000);
             Assert.False(Programm.HasExited);
             Process.Start("xdotool", "key --window " + Fenster + " Return").WaitForExit();
 
