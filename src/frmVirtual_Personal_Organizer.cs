@@ -43,6 +43,7 @@ namespace Virtual_Personal_Organizer
                 MessageBox.Show("Beim öffnen der Datei \"data.xsd\" ist ein Fehler aufgetreten. Das Programm wird beendet.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Without a readable schema the typed casts below cannot work, so the program
                 // exits at once with code 0.
+                nfiNotifyIcon.Visible = false;//** Symbol aus dem Infobereich nehmen, bevor das Programm beendet wird
                 System.Environment.Exit(0);
             }
             //** Datentabelle laden
@@ -58,6 +59,7 @@ namespace Virtual_Personal_Organizer
                 MessageBox.Show("Beim öffnen der Datei \"data.xml\" ist ein Fehler aufgetreten. Das Programm wird beendet.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Without data the grid and the timer have nothing valid to work on, so the
                 // program exits.
+                nfiNotifyIcon.Visible = false;//** Symbol aus dem Infobereich nehmen, bevor das Programm beendet wird
                 System.Environment.Exit(0);
             }
             //** Datagridview mit Daten füllen
