@@ -358,7 +358,7 @@ namespace Virtual_Personal_Organizer
                     {
                         // Works through the rows of the selected cells from the bottom up, so the
                         // indexes still to come stay valid.
-                        foreach (int Zeile in dgvDaten.SelectedCells.Cast<DataGridViewCell>().Select(dgvCell => dgvCell.RowIndex).Distinct().OrderByDescending(Index => Index).ToList())//** Durchschalten aller markierten Zeilen
+                        foreach (int Zeile in markierte_Zeilen())//** Durchschalten aller markierten Zeilen
                         {
                             // Header cells have negative row indexes and are skipped.
                             if (Zeile >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
@@ -382,7 +382,7 @@ namespace Virtual_Personal_Organizer
                         if (Löschen_Dialog.ShowDialog() == DialogResult.Yes)
                         {
                             // Same deletion loop as in the case without a question.
-                            foreach (int Zeile in dgvDaten.SelectedCells.Cast<DataGridViewCell>().Select(dgvCell => dgvCell.RowIndex).Distinct().OrderByDescending(Index => Index).ToList())//** Durchschalten aller markierten Zeilen
+                            foreach (int Zeile in markierte_Zeilen())//** Durchschalten aller markierten Zeilen
                             {
                                 // Skips header cells, which have negative row indexes.
                                 if (Zeile >= 0)//** prüfen ob es sich dabei um eine Datenzeile handelt
@@ -400,6 +400,18 @@ namespace Virtual_Personal_Organizer
                 dstDataset.WriteXml(Application.StartupPath + "/data.xml");
             }
         }//**End of Methode tspLöschen_Click*********************************
+
+
+        /*****************************************************************
+        * Datum: 01.07.2012
+        * Parameters:
+        * Returns: List<int>
+        * Description: Zeilen der markierten Zellen, jede einmal, von unten nach oben
+        *****************************************************************/
+        private List<int> markierte_Zeilen()
+        {
+            return dgvDaten.SelectedCells.Cast<DataGridViewCell>().Select(dgvCell => dgvCell.RowIndex).Distinct().OrderByDescending(Index => Index).ToList();
+        }//**End of Methode markierte_Zeilen*********************************
 
 
         /*****************************************************************
