@@ -29,16 +29,16 @@ namespace Virtual_Personal_Organizer
 
         /*****************************************************************
         * Datum: 31.12.2012
-        * Parameters: int index
+        * Parameters: int index, DateTime Datum, String Kurzfassung
         * Returns: void
         * Description: Zeile in der Hauptliste löschen lassen
         *****************************************************************/
-        protected override void Zeile_löschen_melden(int index)
+        protected override void Zeile_löschen_melden(int index, DateTime Datum, String Kurzfassung)
         {
             if (NotifyTipLöschen != null)
-                NotifyTipLöschen(index);
+                NotifyTipLöschen(index, Datum, Kurzfassung);
         }//**End of Methode Zeile_löschen_melden******************************
 
-        public delegate void NotifyTipLöschenEventHandler(int index);
+        public delegate void NotifyTipLöschenEventHandler(int index, DateTime Datum, String Kurzfassung);
     }
 }

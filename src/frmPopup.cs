@@ -78,6 +78,8 @@ namespace Virtual_Personal_Organizer
 
         private void delete_selected_Row()
         {          
+            //** ohne markierte Zeile gibt es nichts zu löschen
+            if (dgvPopupliste.SelectedCells.Count == 0) return;
             // Recurring appointments are never deleted here; the notice is shown only while the
             // setting cbxMessage is false, and the row stays either way.
             if ((bool)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Wiederholung_bool"].Value)
@@ -86,6 +88,7 @@ namespace Virtual_Personal_Organizer
                 {
                     Message _Message = new Message("Termine, die wiederholt werden, können nur in der Hauptliste gelöscht werden.");
                     _Message.ShowDialog();
+                    _Message.Dispose();
                 }
                 return;
             }
@@ -96,7 +99,7 @@ namespace Virtual_Personal_Organizer
                 {
                     // PopupLöschen is raised with no subscriber check, so at least one handler
                     // must be attached before a non-recurring row is deleted.
-                    Zeile_löschen_melden(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
+                    Zeile_löschen_melden((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value, (DateTime)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Datum"].Value, (String)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Kurzfassung"].Value);
                     // The main list removes the entry at this index, so every row from the deleted
                     // one downward shifts its stored index by one to stay aligned; the deleted row
                     // itself is decremented too but is removed next.
@@ -112,12 +115,13 @@ namespace Virtual_Personal_Organizer
 
                 if (_Loeschen.ShowDialog() == DialogResult.Yes && (dgvPopupliste.SelectedCells.Count > 0))
                 {
-                    Zeile_löschen_melden(((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value));
+                    Zeile_löschen_melden((int)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Index"].Value, (DateTime)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Datum"].Value, (String)dgvPopupliste.Rows[dgvPopupliste.SelectedCells[0].RowIndex].Cells["Kurzfassung"].Value);
                     for (int i = dgvPopupliste.SelectedCells[0].RowIndex; i < dgvPopupliste.Rows.Count; i++)
                         dgvPopupliste.Rows[i].Cells["Index"].Value = ((int)dgvPopupliste.Rows[i].Cells["Index"].Value - 1);
 
                     dgvPopupliste.Rows.RemoveAt(dgvPopupliste.SelectedCells[0].RowIndex);
                 }
+                _Loeschen.Dispose();
             }
                 // The window closes itself once the last row is gone, after a deletion with or
                 // without confirmation.
@@ -127,13 +131,13 @@ namespace Virtual_Personal_Organizer
 
         /*****************************************************************
         * Datum: 31.12.2012
-        * Parameters: int index
+        * Parameters: int index, DateTime Datum, String Kurzfassung
         * Returns: void
         * Description: Zeile in der Hauptliste löschen lassen
         *****************************************************************/
-        protected virtual void Zeile_löschen_melden(int index)
+        protected virtual void Zeile_löschen_melden(int index, DateTime Datum, String Kurzfassung)
         {
-            PopupLöschen(index);
+            PopupLöschen(index, Datum, Kurzfassung);
         }//**End of Methode Zeile_löschen_melden******************************
 
         private void tsbLoeschen_ButtonClick(object sender, EventArgs e)
@@ -159,7 +163,7 @@ namespace Virtual_Personal_Organizer
             }
         }
 
-        public delegate void PopupLöschenEventHandler(int index);
+        public delegate void PopupLöschenEventHandler(int index, DateTime Datum, String Kurzfassung);
     }
 
 }

@@ -26,6 +26,10 @@ namespace Virtual_Personal_Organizer
         /// a popup is shown.
         /// </summary>
         frmNotifyTip NotifyTip;
+        /// <summary>
+        /// Werte der Zeile beim Öffnen des Bearbeitungsdialogs, um den Termin beim Übernehmen wiederzufinden.
+        /// </summary>
+        object[] Bearbeitungswerte;
         public frmVirtual_Personal_Organizer()
         {
             // Creates the DataSet and the grid, which every later step uses.
@@ -115,8 +119,8 @@ namespace Virtual_Personal_Organizer
             last_WindowState = this.WindowState;
             //** Zeile löschen per Popup
             frmPopup.PopupLöschen += new frmPopup.PopupLöschenEventHandler(ZeilenLöschen_EventHandler);
-            // The popup and the tray tip both report a row index to delete, and both go through
-            // the same handler.
+            // The popup and the tray tip both report the row index, date and short text of the
+            // appointment to delete, and both go through the same handler.
             frmNotifyTip.NotifyTipLöschen += new frmNotifyTip.NotifyTipLöschenEventHandler(ZeilenLöschen_EventHandler);
             //** Nachricht akzeptieren
             Message.MessageEvent += new Message.MessageEventHandler(Message_Einstellung);
@@ -308,8 +312,12 @@ namespace Virtual_Personal_Organizer
         *****************************************************************/
         private void tsbBearbeiten_Click(object sender, EventArgs e)
         {
+            //** ohne aktuelle Zeile gibt es nichts zu bearbeiten
+            if (dgvDaten.CurrentRow == null) return;
             //** Löschen nicht möglich
             tspLöschen.Enabled = false;
+            //** Werte merken, um den Termin nach dem Bearbeiten wiederzufinden
+            Bearbeitungswerte = dstDataset.Tables["Termin"].Rows[dgvDaten.CurrentRow.Index].ItemArray;
             //** Dialog öffnen zum bearbeiten
             frmDialog_neuer_Termin Dialog = new frmDialog_neuer_Termin(
                 (DateTime)dstDataset.Tables["Termin"].Rows[dgvDaten.CurrentRow.Index]["Datum"],
@@ -319,7 +327,8 @@ namespace Virtual_Personal_Organizer
                 (String)dstDataset.Tables["Termin"].Rows[dgvDaten.CurrentRow.Index]["Typ_Wiederholung"],
                 (TimeSpan)dstDataset.Tables["Termin"].Rows[dgvDaten.CurrentRow.Index]["Wiederholung"],
                 dgvDaten.CurrentRow.Index);
-            // Shown modal, so the row index passed above stays valid while editing. Delete is
+            // Shown modal. The timer, a popup or the tray tip can still move or delete rows while
+            // it is open, so Zeile_bearbeiten finds the row again by its values. Delete is
             // switched off until DialogFormClosed switches it back on.
             Dialog.ShowDialog();
         }//**End of Methode tsbBearbeiten_Click*******************************
@@ -392,6 +401,8 @@ namespace Virtual_Personal_Organizer
                                 }
                             }
                         }
+                        //** Dialog freigeben
+                        Löschen_Dialog.Dispose();
                     }
                 }
                 //** nächsten Termin merken
@@ -622,10 +633,18 @@ namespace Virtual_Personal_Organizer
         *****************************************************************/
         private void Zeile_bearbeiten(DateTime Datum_Uhrzeit, TimeSpan Vorlauf, String Kurzfassung, String Beschreibung, String Typ_Wiederholung, TimeSpan Wiederholung, int Row)
         {
+            //** Timer, Popup oder Infobereich können die Tabelle während des Bearbeitens verändert haben: Termin über Vorlauf, Kurzfassung, Beschreibung und Wiederholung wiederfinden
+            Func<DataRow, bool> bearbeiteter_Termin = Zeile => Enumerable.Range(1, 5).All(i => Zeile[i].Equals(Bearbeitungswerte[i]));
+            if (Row >= dstDataset.Tables["Termin"].Rows.Count || !bearbeiteter_Termin(dstDataset.Tables["Termin"].Rows[Row]))
+            {
+                Row = dstDataset.Tables["Termin"].Rows.IndexOf(dstDataset.Tables["Termin"].Rows.Cast<DataRow>().FirstOrDefault(bearbeiteter_Termin));
+            }
+            //** Termin wurde inzwischen gelöscht
+            if (Row < 0) return;
             //** Werte der Zeite ändern
             dstDataset.Tables["Termin"].Rows[Row]["Datum"] = Datum_Uhrzeit;
-            // Row is the index captured when the edit dialog opened. Sorting happens only after
-            // all fields are written, so the index still refers to the edited row.
+            // Row is the edited row, found again above. Sorting happens only after all fields
+            // are written, so the index still refers to the edited row.
             dstDataset.Tables["Termin"].Rows[Row]["Vorlauf"] = Vorlauf;
             // Writes the new short text into the same row.
             dstDataset.Tables["Termin"].Rows[Row]["Kurzfassung"] = Kurzfassung;
@@ -928,6 +947,8 @@ namespace Virtual_Personal_Organizer
                 //** Programm nicht anzeigen
                 this.Hide();
             }
+            //** Registry schließen
+            Registeredit.Close();
             //** holt letzte Uhrzeit
             DateTime tmp_DateTime = (DateTime)dstDataset.Tables["doc"].Rows[0]["letzte_Aktuallisierung"];
             // A saved time in the future, for example after the clock was set back, would hide
@@ -1251,6 +1272,8 @@ namespace Virtual_Personal_Organizer
                             dstDataset.Tables["Termin"].Rows.RemoveAt(dgvRow.Index);
                         }
                     }
+                    //** Dialog freigeben
+                    Löschen_Dialog.Dispose();
                 }
                 //** nächsten Termin merken
                 next_date();
@@ -1262,13 +1285,22 @@ namespace Virtual_Personal_Organizer
 
         /*****************************************************************
         * Datum: 31.12.2012
-        * Parameters: int index
+        * Parameters: int index, DateTime Datum, String Kurzfassung
         * Returns: void
         * Description: Zeile löschen
         *****************************************************************/
-        private void ZeilenLöschen_EventHandler(int index)
+        private void ZeilenLöschen_EventHandler(int index, DateTime Datum, String Kurzfassung)
         {
-            // The index comes from the popup or the tray tip, captured when it was built.
+            // The index comes from the popup or the tray tip, captured when it was built. The
+            // table may have changed since then.
+            //** steht der Termin nicht mehr in der gemeldeten Zeile, wird er über Datum und Kurzfassung gesucht
+            Func<DataRow, bool> gemeldeter_Termin = Zeile => (DateTime)Zeile["Datum"] == Datum && (String)Zeile["Kurzfassung"] == Kurzfassung;
+            if (index >= dstDataset.Tables["Termin"].Rows.Count || !gemeldeter_Termin(dstDataset.Tables["Termin"].Rows[index]))
+            {
+                index = dstDataset.Tables["Termin"].Rows.IndexOf(dstDataset.Tables["Termin"].Rows.Cast<DataRow>().FirstOrDefault(gemeldeter_Termin));
+            }
+            //** Termin gibt es nicht mehr
+            if (index < 0) return;
             dstDataset.Tables["Termin"].Rows.RemoveAt(index);
             //** nächsten Termin merken
             next_date();

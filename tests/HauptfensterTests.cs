@@ -62,6 +62,29 @@ public class HauptfensterTests : Programmtest
     }
 
     [Fact]
+    public void Bearbeiten_trifft_den_Termin_auch_nach_dem_Umsortieren_und_ohne_Zeilen()
+    {
+        Settings.Default.cmbPopup = 0;
+        Daten(Jetzt, Termin(DateTime.Now.AddSeconds(1), "monatlich", Typ: "monatlich"), Termin(Jetzt.AddDays(1), "eins"));
+        Starten();
+        Tabelle.CurrentCell = Tabelle.Rows[1].Cells[0];
+        BeiDialog<frmDialog_neuer_Termin>(Dialog =>
+        {
+            //** der Timer rückt "monatlich" einen Monat weiter, während der Dialog offen ist
+            Pumpen(2500);
+            Feld<TextBox>(Dialog, "txtKurzfassung").Text = "eins geändert";
+            Klicken(Dialog, "btnOK");
+        });
+        Klicken(Hauptfenster, "tsbBearbeiten");
+        Assert.Equal(new[] { "eins geändert", "monatlich" }, Kurzfassungen);
+
+        //** ohne Zeilen gibt es nichts zu bearbeiten
+        Termine.Clear();
+        Klicken(Hauptfenster, "tsbBearbeiten");
+        Assert.True(Feld<ToolStripButton>(Hauptfenster, "tspLöschen").Enabled);
+    }
+
+    [Fact]
     public void Loeschen_mit_Bestaetigung_nur_bei_Ja()
     {
         Daten(Jetzt, Termin(Jetzt.AddDays(1), "eins"), Termin(Jetzt.AddDays(2), "zwei"));

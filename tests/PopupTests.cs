@@ -93,6 +93,39 @@ public class PopupTests : Programmtest
         Assert.Equal(Kurzfassungen, Gespeicherte_Kurzfassungen());
     }
 
+    [Fact]
+    public void Tipp_loescht_den_angezeigten_Termin_nach_Aenderungen_der_Hauptliste()
+    {
+        Settings.Default.cbxLoeschen_Bestätigen = false;
+        Daten(Jetzt, Termin(Jetzt.AddHours(-2), "eins"), Termin(Jetzt.AddHours(-1), "zwei"), Termin(Jetzt.AddDays(1), "morgen"));
+        Starten();
+        Aufrufen(Hauptfenster, "nfiNotifyIcon_MouseClick", Feld<NotifyIcon>(Hauptfenster, "nfiNotifyIcon"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        frmNotifyTip Tipp = Application.OpenForms.OfType<frmNotifyTip>().Single();
+        //** "eins" wird in der Hauptliste gelöscht, während der Tipp offen ist
+        Tabelle.ClearSelection();
+        Tabelle.Rows[0].Cells[0].Selected = true;
+        Klicken(Hauptfenster, "tspLöschen");
+
+        Zeile_loeschen(Tipp, 1);
+        Assert.Equal(new[] { "morgen" }, Kurzfassungen);
+        //** "eins" gibt es nicht mehr
+        Zeile_loeschen(Tipp, 0);
+        Assert.Equal(new[] { "morgen" }, Kurzfassungen);
+    }
+
+    [Fact]
+    public void Loeschen_im_leeren_Tipp_loescht_nichts()
+    {
+        Settings.Default.cbxLoeschen_Bestätigen = false;
+        Daten(Jetzt, Termin(Jetzt.AddDays(1), "morgen"));
+        Starten();
+        Aufrufen(Hauptfenster, "nfiNotifyIcon_MouseClick", Feld<NotifyIcon>(Hauptfenster, "nfiNotifyIcon"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+        Feld<ToolStripSplitButton>(Application.OpenForms.OfType<frmNotifyTip>().Single(), "tsbLoeschen").PerformButtonClick();
+
+        Assert.Equal(new[] { "morgen" }, Kurzfassungen);
+    }
+
     [Theory]
     [InlineData(0, "grau", false)]
     [InlineData(1, "grün", true)]

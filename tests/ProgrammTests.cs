@@ -125,9 +125,12 @@ public class ProgrammTests : Programmtest
         Daten(Jetzt);
         RegistryKey Autostart = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
         Autostart.SetValue("Virtual_Personal_Organizer", "/alt/Virtual_Personal_Organizer.exe");
+        //** das Programm öffnet und schließt den Schlüssel selbst; unter Mono gilt das Schließen für jeden offenen Schlüssel derselben Stelle
+        Autostart.Close();
         try
         {
             Starten();
+            Autostart = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
             Assert.Equal(Application.StartupPath + "\\Virtual_Personal_Organizer.exe", Autostart.GetValue("Virtual_Personal_Organizer"));
             Assert.False(Hauptfenster.Visible);
@@ -135,6 +138,7 @@ public class ProgrammTests : Programmtest
         finally
         {
             Autostart.DeleteValue("Virtual_Personal_Organizer");
+            Autostart.Close();
         }
     }
 
