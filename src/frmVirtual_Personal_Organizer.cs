@@ -634,11 +634,7 @@ namespace Virtual_Personal_Organizer
         private void Zeile_bearbeiten(DateTime Datum_Uhrzeit, TimeSpan Vorlauf, String Kurzfassung, String Beschreibung, String Typ_Wiederholung, TimeSpan Wiederholung, int Row)
         {
             //** Timer, Popup oder Infobereich können die Tabelle während des Bearbeitens verändert haben: Termin über Vorlauf, Kurzfassung, Beschreibung und Wiederholung wiederfinden
-            Func<DataRow, bool> bearbeiteter_Termin = Zeile => Enumerable.Range(1, 5).All(i => Zeile[i].Equals(Bearbeitungswerte[i]));
-            if (Row >= dstDataset.Tables["Termin"].Rows.Count || !bearbeiteter_Termin(dstDataset.Tables["Termin"].Rows[Row]))
-            {
-                Row = dstDataset.Tables["Termin"].Rows.IndexOf(dstDataset.Tables["Termin"].Rows.Cast<DataRow>().FirstOrDefault(bearbeiteter_Termin));
-            }
+            Row = Zeile_wiederfinden(Row, Zeile => Enumerable.Range(1, 5).All(i => Zeile[i].Equals(Bearbeitungswerte[i])));
             //** Termin wurde inzwischen gelöscht
             if (Row < 0) return;
             //** Werte der Zeite ändern
@@ -1294,11 +1290,7 @@ namespace Virtual_Personal_Organizer
             // The index comes from the popup or the tray tip, captured when it was built. The
             // table may have changed since then.
             //** steht der Termin nicht mehr in der gemeldeten Zeile, wird er über Datum und Kurzfassung gesucht
-            Func<DataRow, bool> gemeldeter_Termin = Zeile => (DateTime)Zeile["Datum"] == Datum && (String)Zeile["Kurzfassung"] == Kurzfassung;
-            if (index >= dstDataset.Tables["Termin"].Rows.Count || !gemeldeter_Termin(dstDataset.Tables["Termin"].Rows[index]))
-            {
-                index = dstDataset.Tables["Termin"].Rows.IndexOf(dstDataset.Tables["Termin"].Rows.Cast<DataRow>().FirstOrDefault(gemeldeter_Termin));
-            }
+            index = Zeile_wiederfinden(index, Zeile => (DateTime)Zeile["Datum"] == Datum && (String)Zeile["Kurzfassung"] == Kurzfassung);
             //** Termin gibt es nicht mehr
             if (index < 0) return;
             dstDataset.Tables["Termin"].Rows.RemoveAt(index);
@@ -1307,6 +1299,22 @@ namespace Virtual_Personal_Organizer
             //** Datei in Datei speichern
             dstDataset.WriteXml(Application.StartupPath + "/data.xml");
         }//**End of Methode ZeilenLöschen_EventHandler************************
+
+
+        /*****************************************************************
+        * Datum: 31.12.2012
+        * Parameters: int Row, Func<DataRow, bool> Termin
+        * Returns: int
+        * Description: Zeile eines Termins wiederfinden, -1 wenn es ihn nicht mehr gibt
+        *****************************************************************/
+        private int Zeile_wiederfinden(int Row, Func<DataRow, bool> Termin)
+        {
+            //** die gemerkte Zeile hält den Termin noch
+            if (Row < dstDataset.Tables["Termin"].Rows.Count && Termin(dstDataset.Tables["Termin"].Rows[Row]))
+                return Row;
+            //** sonst den Termin in der Tabelle suchen
+            return dstDataset.Tables["Termin"].Rows.IndexOf(dstDataset.Tables["Termin"].Rows.Cast<DataRow>().FirstOrDefault(Termin));
+        }//**End of Methode Zeile_wiederfinden********************************
 
 
         /*****************************************************************
