@@ -135,7 +135,7 @@ namespace Virtual_Personal_Organizer
         * Returns: void
         * Description: Inhalte einer Datenzeile tauschen
         *****************************************************************/
-        void swap_columns(int position)
+        void swap_rows(int position)
         {
             //** Orginalwert zwischenspeichern
             DataRow original = dstDataset.Tables["Termin"].NewRow();
@@ -152,7 +152,7 @@ namespace Virtual_Personal_Organizer
                 // position held before.
                 dstDataset.Tables["Termin"].Rows[position + 1][i] = original.ItemArray[i];
             }
-        }//**End of Methode swap_columns*************************************
+        }//**End of Methode swap_rows****************************************
 
 
         /*****************************************************************
@@ -181,7 +181,7 @@ namespace Virtual_Personal_Organizer
                 {
                     // Swaps the contents, not DataRow objects. A row's identity in the table stays
                     // at its index.
-                    swap_columns(i);
+                    swap_rows(i);
                 }
             }
             //** Zeilen einfärben
@@ -216,7 +216,7 @@ namespace Virtual_Personal_Organizer
                     if (TMP_Time1.Ticks > TMP_Time2.Ticks)
                     {
                         // Swaps neighbouring rows by value.
-                        swap_columns(j);
+                        swap_rows(j);
                     }
                 }
             }
