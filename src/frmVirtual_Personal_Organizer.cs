@@ -510,7 +510,7 @@ namespace Virtual_Personal_Organizer
                 if (Anzeigedatum.Count > 0 && Properties.Settings.Default.cmbPopup != 0)//** wenn Überhaupt Türmine angezeigt werden sollen
                 {
                     // Set when any due row is shown as LightGray.
-                    Boolean cbxRed = false;
+                    Boolean cbxGray = false;
                     // Set when any due row is shown as LightGreen.
                     Boolean cbxGreen = false;
                     //** Überprüfen ob graue oder grüne Zeilen angezeigt werden sollen
@@ -521,7 +521,7 @@ namespace Virtual_Personal_Organizer
                         if (dgvCellColor == Color.LightGray)
                         {
                             // At least one due row is finished or white.
-                            cbxRed = true;
+                            cbxGray = true;
                         }
                         else if (dgvCellColor == Color.LightGreen)
                         {
@@ -531,7 +531,7 @@ namespace Virtual_Personal_Organizer
                     }
                     // Setting 1 shows every due row. Setting 2 shows them only if one of them is
                     // gray. Setting 3 shows them only if one of them is green.
-                    if (Properties.Settings.Default.cmbPopup == 1 || (Properties.Settings.Default.cmbPopup == 2 && cbxRed != false) || (Properties.Settings.Default.cmbPopup == 3 && cbxGreen != false))
+                    if (Properties.Settings.Default.cmbPopup == 1 || (Properties.Settings.Default.cmbPopup == 2 && cbxGray != false) || (Properties.Settings.Default.cmbPopup == 3 && cbxGreen != false))
                     {
                         //** Daten in Datei speichern
                         dstDataset.WriteXml(Application.StartupPath + "/data.xml");
