@@ -973,7 +973,7 @@ namespace Virtual_Personal_Organizer
             if(Properties.Settings.Default.cbxPopup_Start)
             {
                 // These are parallel lists, the same as in the timer tick.
-                List<DateTime> Anzeigetickdate = new List<DateTime>();
+                List<DateTime> Anzeigedatum = new List<DateTime>();
                 // Colour of each due row.
                 List<Color> Anzeigezeilecolor = new List<Color>();
                 // Short text of each due row.
@@ -1001,7 +1001,7 @@ namespace Virtual_Personal_Organizer
                             if (dgvDaten.Rows[i].DefaultCellStyle.BackColor == Color.LightGreen || dgvDaten.Rows[i].DefaultCellStyle.BackColor == Color.LightGray)
                             {
                                 // Date of the row for the popup.
-                                Anzeigetickdate.Add((DateTime)dstDataset.Tables["Termin"].Rows[i]["Datum"]);
+                                Anzeigedatum.Add((DateTime)dstDataset.Tables["Termin"].Rows[i]["Datum"]);
                                 // Row colour for the popup.
                                 Anzeigezeilecolor.Add(dgvDaten.Rows[i].DefaultCellStyle.BackColor);
                                 // Short text for the popup.
@@ -1018,7 +1018,7 @@ namespace Virtual_Personal_Organizer
                         {
                             // A repeating row has already been moved into the future above. It is
                             // listed only while it is inside its lead time.
-                            Anzeigetickdate.Add((DateTime)dstDataset.Tables["Termin"].Rows[i]["Datum"]);
+                            Anzeigedatum.Add((DateTime)dstDataset.Tables["Termin"].Rows[i]["Datum"]);
                             // Row colour for the popup.
                             Anzeigezeilecolor.Add(dgvDaten.Rows[i].DefaultCellStyle.BackColor);
                             // Short text for the popup.
@@ -1034,7 +1034,7 @@ namespace Virtual_Personal_Organizer
                 }
                 // The check time is updated only when something was listed. When nothing was due,
                 // the older time stays in the file.
-                if (Anzeigetickdate.Count > 0)
+                if (Anzeigedatum.Count > 0)
                 {
                     //** letzte Aktuallisierung des Termins ist die Derzeitige
                     dstDataset.Tables["doc"].Rows[0]["letzte_Aktuallisierung"] = DateTime.Now;
@@ -1053,7 +1053,7 @@ namespace Virtual_Personal_Organizer
                         Popup.Dispose();
                     }
                     // The arrays are passed in parallel and must have the same length and order.
-                    Popup = new frmPopup(Anzeigetickdate.ToArray(), Anzeigezeilecolor.ToArray(), AnzeigeKurzfassung.ToArray(), AnzeigeBeschreibung.ToArray(), AnzeigeRow.ToArray(), Anzeigewiederholung.ToArray());
+                    Popup = new frmPopup(Anzeigedatum.ToArray(), Anzeigezeilecolor.ToArray(), AnzeigeKurzfassung.ToArray(), AnzeigeBeschreibung.ToArray(), AnzeigeRow.ToArray(), Anzeigewiederholung.ToArray());
                     // Modal. The code below runs only after it closes.
                     Popup.ShowDialog();
                 }
