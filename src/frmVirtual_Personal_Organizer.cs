@@ -450,10 +450,8 @@ namespace Virtual_Personal_Organizer
                 List<int> AnzeigeRow = new List<int>();
                 // Records for each due row whether it repeats.
                 List<Boolean> Anzeigewiederholung = new List<Boolean>();
-                // Overwritten straight away with the current time.
-                DateTime tmp_DateTime = new DateTime();
                 //** neue Zeit
-                tmp_DateTime = DateTime.Now;
+                DateTime tmp_DateTime = DateTime.Now;
                 // The check window runs from next_date_datetime to one second past now. For
                 // example, if the last check set next_date_datetime to 10:00:00 and the timer
                 // fires at 10:00:00.4, a lead time starting at 10:00:01.2 is already caught in
@@ -934,7 +932,7 @@ namespace Virtual_Personal_Organizer
             if (Registeredit.GetValue("Virtual_Personal_Organizer") != null)
             {
                 //** Wenn Programmpfad von der Liste nicht dem Programm entspricht dann Programmpfad Registry in das Programm neu einschreiben
-                if (((String)Registeredit.GetValue("Virtual_Personal_Organizer")).ToString() != Application.StartupPath + "\\" + "Virtual_Personal_Organizer.exe")
+                if ((String)Registeredit.GetValue("Virtual_Personal_Organizer") != Application.StartupPath + "\\" + "Virtual_Personal_Organizer.exe")
                 {
                     // Keeps the autostart entry pointing at this exe if the program has moved. The
                     // entry is only updated, never created, here.
@@ -1352,12 +1350,12 @@ namespace Virtual_Personal_Organizer
             // example 5 becomes 05, so the names sort by time. Two backups in the same second
             // would share a name.
             dstDataset.WriteXml(Application.StartupPath + @"\" + "Backup" + @"\" + "data_" +
-                string.Format("{0:D4}", DateTime.Now.Year).ToString() + "-" +
-                string.Format("{0:D2}", DateTime.Now.Month).ToString() + "-" +
-                string.Format("{0:D2}", DateTime.Now.Day).ToString() + "_" +
-                string.Format("{0:D2}", DateTime.Now.Hour).ToString() + "-" +
-                string.Format("{0:D2}", DateTime.Now.Minute).ToString() + "-" +
-                string.Format("{0:D2}", DateTime.Now.Second).ToString() + ".xml");
+                string.Format("{0:D4}", DateTime.Now.Year) + "-" +
+                string.Format("{0:D2}", DateTime.Now.Month) + "-" +
+                string.Format("{0:D2}", DateTime.Now.Day) + "_" +
+                string.Format("{0:D2}", DateTime.Now.Hour) + "-" +
+                string.Format("{0:D2}", DateTime.Now.Minute) + "-" +
+                string.Format("{0:D2}", DateTime.Now.Second) + ".xml");
         }//****************************************************************
 
 
