@@ -1398,6 +1398,7 @@ namespace Virtual_Personal_Organizer
                     // Writes the backup before the program closes.
                     backup();
                 }
+                nfiNotifyIcon.Visible = false;//** Symbol aus dem Infobereich nehmen, bevor das Programm beendet wird
             }
         }//**End of Methode frmVirtual_Personal_Organizer_FormClosing*********
 
